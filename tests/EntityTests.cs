@@ -74,9 +74,11 @@ public class EntityTests
     {
         foreach (Entity prop in Samples.Props())
         {
-            Samples.AssertClonesAndRoundTrips(prop);
+            Entity clone = Samples.AssertClonesAndRoundTrips(prop);
+            if (prop is CLR_LaserRangeFinderEntity laser)
+            {
+                Assert.NotSame(laser.LaserBox, ((CLR_LaserRangeFinderEntity)clone).LaserBox);
+            }
         }
-        CLR_IREntity infraRed = Samples.InfraRed();
-        Assert.NotSame(infraRed.LaserBox, Samples.AssertClonesAndRoundTrips(infraRed).LaserBox);
     }
 }
