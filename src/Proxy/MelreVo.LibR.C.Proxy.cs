@@ -573,8 +573,8 @@ namespace MelreVo.Lib.Proxy {
 		base.CopyTo(target);
 		CLR_IREntity typedTarget = (CLR_IREntity) target;
 		typedTarget._Distance =  _Distance;
-		// RayOffset is assigned directly with no new copy made, unlike the shapes the rangefinder
-		// copies.
+		// Vector3 is a struct, so this assignment copies RayOffset's value; the shapes the
+		// rangefinder holds are classes and need new instances.
 		typedTarget._RayOffset =  _RayOffset;
 	}
 	public override object Clone()
