@@ -2,12 +2,11 @@ using System.IO;
 using System.ComponentModel;
 using Microsoft.Dss.Core.Attributes;
 using System.Xml.Serialization;
-using csharp = System;
 namespace MelreVo.Lib.Proxy {
 
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
     [XmlRoot("RE_MusicPlayer", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
-	public class RE_MusicPlayer : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class RE_MusicPlayer : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private string _nickname;
 	private string _MusicFileName;
@@ -77,7 +76,7 @@ namespace MelreVo.Lib.Proxy {
 	[XmlRoot("DIY_WheelRobot_Entity", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[Browsable(false)]
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
-	public class DIY_WheelRobot_Entity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class DIY_WheelRobot_Entity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private CS.Base.RobotDesign.RobotType _DIY_Type;
 	private string _WheelMesh;
@@ -89,7 +88,7 @@ namespace MelreVo.Lib.Proxy {
 	private Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity _backWheel;
 	private Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity _frontWheel;
 	private Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape _conveMeshShape;
-	private csharp.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape> _chassisShapes;
+	private System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape> _chassisShapes;
 	private Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape _CasterWheelShape;
 	private double _RotateDegreesAngleThreshold;
 	private float _MaxSpeed;
@@ -178,7 +177,7 @@ namespace MelreVo.Lib.Proxy {
 
 		[DataMember(Order = -1)]
 		[Description("List of box shapes that make up the entity.")]
-		public csharp.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape> chassisShapes
+		public System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape> chassisShapes
 		{
 			get {return _chassisShapes;}
 			set {_chassisShapes = value;}
@@ -259,7 +258,7 @@ namespace MelreVo.Lib.Proxy {
 			var tmp =_chassisShapes.Count;
 			// The new list gets its own copies of each shape; null entries stay null, so the copy
 			// keeps the same count and order as the source.
-			var tmp0 = new csharp.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
+			var tmp0 = new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
 			for (var i = 0; i < tmp; i++)
 			{
 				Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape tmp1;
@@ -406,7 +405,7 @@ namespace MelreVo.Lib.Proxy {
 			// The count comes straight from the stream and sizes the list capacity; a negative
 			// value makes the List constructor throw.
 			var tmp =reader.ReadInt32();
-			 _chassisShapes =  new csharp.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
+			 _chassisShapes =  new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
 			for (var i = 0; i < tmp; i++)
 			{
 				 // A placeholder is added first so index i exists before the element is read; when
@@ -433,7 +432,7 @@ namespace MelreVo.Lib.Proxy {
 	[XmlRoot("LED_Light", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[Browsable(false)]
-	public class LED_Light : Microsoft.Robotics.Simulation.Engine.Proxy.SingleShapeEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class LED_Light : Microsoft.Robotics.Simulation.Engine.Proxy.SingleShapeEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private int _color;
 	private int _team;
@@ -487,7 +486,7 @@ namespace MelreVo.Lib.Proxy {
 
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[XmlRoot("CLR_LaserRangeFinderEntity", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
-	public class CLR_LaserRangeFinderEntity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class CLR_LaserRangeFinderEntity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape _LaserBox;
 	
@@ -546,7 +545,7 @@ namespace MelreVo.Lib.Proxy {
 
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[XmlRoot("CLR_IREntity", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
-	public class CLR_IREntity : CLR_LaserRangeFinderEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class CLR_IREntity : CLR_LaserRangeFinderEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private float _Distance;
 	private Microsoft.Robotics.PhysicalModel.Proxy.Vector3 _RayOffset;
@@ -604,7 +603,7 @@ namespace MelreVo.Lib.Proxy {
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[XmlRoot("DIY_WheelWithArm_RobotEntity", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
 	[Browsable(false)]
-	public class DIY_WheelWithArm_RobotEntity : DIY_WheelRobot_Entity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class DIY_WheelWithArm_RobotEntity : DIY_WheelRobot_Entity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	private bool[] _bComponent;
 	private int _SensorPara_Num;
@@ -716,7 +715,7 @@ namespace MelreVo.Lib.Proxy {
 
 	[DataContract(Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
     [XmlRoot("ViewUpdateEntity", Namespace="http://rescuesim.example/2019/06/rescue.lib.ap.html")]
-	public class ViewUpdateEntity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, csharp.ICloneable
+	public class ViewUpdateEntity : Microsoft.Robotics.Simulation.Engine.Proxy.VisualEntity  , Microsoft.Dss.Core.IDssSerializable, System.ICloneable
 	{
 	
          public ViewUpdateEntity ()
