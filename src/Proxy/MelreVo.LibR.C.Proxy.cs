@@ -43,7 +43,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new RE_MusicPlayer();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -289,7 +289,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new DIY_WheelRobot_Entity();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -382,23 +382,23 @@ namespace MelreVo.Lib.Proxy {
 		// follows, any other value means a full record follows.
 		if (reader.ReadByte() != 0)
 		{
-			 _RightWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(object)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
+			 _RightWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
 		}
 		if (reader.ReadByte() != 0)
 		{
-			 _LeftWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(object)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
+			 _LeftWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
 		}
 		if (reader.ReadByte() != 0)
 		{
-			 _backWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(object)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
+			 _backWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
 		}
 		if (reader.ReadByte() != 0)
 		{
-			 _frontWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(object)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
+			 _frontWheel = (Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity)(new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity()).Deserialize(reader);
 		}
 		if (reader.ReadByte() != 0)
 		{
-			 _conveMeshShape = (Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape)(object)(new Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape()).Deserialize(reader);
+			 _conveMeshShape = (Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape)(new Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape()).Deserialize(reader);
 		}
 		if (reader.ReadByte() != 0)
 		{
@@ -414,13 +414,13 @@ namespace MelreVo.Lib.Proxy {
 				 _chassisShapes.Add(default(Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape));
 				if (reader.ReadByte() != 0)
 				{
-					 _chassisShapes[i] = (Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape)(object)(new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape()).Deserialize(reader);
+					 _chassisShapes[i] = (Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape)(new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape()).Deserialize(reader);
 				}
 			}
 		}
 		if (reader.ReadByte() != 0)
 		{
-			 _CasterWheelShape = (Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape)(object)(new Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape()).Deserialize(reader);
+			 _CasterWheelShape = (Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape)(new Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape()).Deserialize(reader);
 		}
 		_RotateDegreesAngleThreshold = reader.ReadDouble();
 		_MaxSpeed = reader.ReadSingle();
@@ -464,7 +464,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new LED_Light();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -517,7 +517,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new CLR_LaserRangeFinderEntity();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -537,7 +537,7 @@ namespace MelreVo.Lib.Proxy {
 		base.Deserialize(reader);
 		if (reader.ReadByte() != 0)
 		{
-			 _LaserBox = (Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape)(object)(new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape()).Deserialize(reader);
+			 _LaserBox = (Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape)(new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape()).Deserialize(reader);
 		}
 		return this;
 	}
@@ -579,7 +579,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new CLR_IREntity();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -587,7 +587,7 @@ namespace MelreVo.Lib.Proxy {
 	{
 		base.Serialize(writer);
 		writer.Write( _Distance);
-		((Microsoft.Dss.Core.IDssSerializable)(object)_RayOffset).Serialize(writer);
+		((Microsoft.Dss.Core.IDssSerializable)_RayOffset).Serialize(writer);
 	}
 	
 	public override object Deserialize(System.IO.BinaryReader reader)
@@ -595,7 +595,7 @@ namespace MelreVo.Lib.Proxy {
 		base.Deserialize(reader);
 		_Distance = reader.ReadSingle();
 		// A fresh Vector3 is deserialized and assigned, so the ray offset is always replaced.
-		_RayOffset = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)((Microsoft.Dss.Core.IDssSerializable)(object)new Microsoft.Robotics.PhysicalModel.Proxy.Vector3()).Deserialize(reader);
+		_RayOffset = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)((Microsoft.Dss.Core.IDssSerializable)new Microsoft.Robotics.PhysicalModel.Proxy.Vector3()).Deserialize(reader);
 		return this;
 	}
 	};
@@ -667,7 +667,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new DIY_WheelWithArm_RobotEntity();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
@@ -730,7 +730,7 @@ namespace MelreVo.Lib.Proxy {
 	public override object Clone()
 	{
 		var retObj = new ViewUpdateEntity();
-		((Microsoft.Robotics.Simulation.Proxy.Entity)this).CopyTo(retObj);
+		this.CopyTo(retObj);
 		return retObj;
 	}
 	
