@@ -255,26 +255,25 @@ namespace MelreVo.Lib.Proxy {
 		}
 		if ( _chassisShapes != null )
 		{
-			var tmp =_chassisShapes.Count;
+			var count =_chassisShapes.Count;
 			// The new list gets its own copies of each shape; null entries stay null, so the copy
 			// keeps the same count and order as the source.
-			var tmp0 = new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
-			for (var i = 0; i < tmp; i++)
+			var shapes = new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(count);
+			for (var i = 0; i < count; i++)
 			{
-				Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape tmp1;
+				Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape shape;
 				if ( _chassisShapes[i] != null )
 				{
-					var tmp2 = new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape();
-					((Microsoft.Dss.Core.IDssSerializable)_chassisShapes[i]).CopyTo(tmp2);
-					tmp1 = tmp2;
+					shape = new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape();
+					((Microsoft.Dss.Core.IDssSerializable)_chassisShapes[i]).CopyTo(shape);
 				}
 				else
 				{
-					tmp1 = null;
+					shape = null;
 				}
-				tmp0.Add(tmp1);
+				shapes.Add(shape);
 			}
-			typedTarget._chassisShapes = tmp0;
+			typedTarget._chassisShapes = shapes;
 		}
 		if ( _CasterWheelShape != null )
 		{
@@ -404,9 +403,9 @@ namespace MelreVo.Lib.Proxy {
 		{
 			// The count comes straight from the stream and sizes the list capacity; a negative
 			// value makes the List constructor throw.
-			var tmp =reader.ReadInt32();
-			 _chassisShapes =  new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(tmp);
-			for (var i = 0; i < tmp; i++)
+			var count =reader.ReadInt32();
+			 _chassisShapes =  new System.Collections.Generic.List<Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape>(count);
+			for (var i = 0; i < count; i++)
 			{
 				 // A placeholder is added first so index i exists before the element is read; when
 				 // the element flag is 0 the slot stays null, matching a null entry written by
@@ -653,12 +652,11 @@ namespace MelreVo.Lib.Proxy {
 		DIY_WheelWithArm_RobotEntity typedTarget = (DIY_WheelWithArm_RobotEntity) target;
 		if ( _bComponent != null )
 		{
-			var tmp =_bComponent.Length;
-			var tmp0 = new bool[tmp];
+			var copy = new bool[_bComponent.Length];
 			// BlockCopy works in bytes, so ByteLength gives the count to copy; for bool[] each
 			// element is one byte, so a 5-element array copies 5 bytes.
-			System.Buffer.BlockCopy(_bComponent, 0, tmp0, 0, System.Buffer.ByteLength(_bComponent));
-			typedTarget._bComponent = tmp0;
+			System.Buffer.BlockCopy(_bComponent, 0, copy, 0, System.Buffer.ByteLength(_bComponent));
+			typedTarget._bComponent = copy;
 		}
 		typedTarget._SensorPara_Num =  _SensorPara_Num;
 		typedTarget._ActuatorPara_Num =  _ActuatorPara_Num;
