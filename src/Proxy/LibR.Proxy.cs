@@ -405,16 +405,14 @@ namespace MelreVo.Lib.Proxy
       // null.
       if (this._RedA_FoundGems != null)
       {
-        int countTargetRedA_FoundGems = this._RedA_FoundGems.Count;
-        List<GemType> tmpTargetRedA_FoundGems = new List<GemType>(countTargetRedA_FoundGems);
+        List<GemType> tmpTargetRedA_FoundGems = new List<GemType>(this._RedA_FoundGems.Count);
         tmpTargetRedA_FoundGems.AddRange(this._RedA_FoundGems);
         targetTyped._RedA_FoundGems = tmpTargetRedA_FoundGems;
         
       }
       if (this._BlueA_FoundGems != null)
       {
-        int countTargetBlueA_FoundGems = this._BlueA_FoundGems.Count;
-        List<GemType> tmpTargetBlueA_FoundGems = new List<GemType>(countTargetBlueA_FoundGems);
+        List<GemType> tmpTargetBlueA_FoundGems = new List<GemType>(this._BlueA_FoundGems.Count);
         tmpTargetBlueA_FoundGems.AddRange(this._BlueA_FoundGems);
         targetTyped._BlueA_FoundGems = tmpTargetBlueA_FoundGems;
         
@@ -969,8 +967,7 @@ namespace MelreVo.Lib.Proxy
       // object. A null source array leaves the target's array unchanged.
       if (this._CompMax != null)
       {
-        int countTargetCompMax = this._CompMax.Length;
-        int[] tmpTargetCompMax = new int[countTargetCompMax];
+        int[] tmpTargetCompMax = new int[this._CompMax.Length];
         // Buffer.BlockCopy works in bytes, so the byte length of the source array is passed rather
         // than its element count; a 5-element int array copies 20 bytes.
         Buffer.BlockCopy(this._CompMax, 0, tmpTargetCompMax, 0, System.Buffer.ByteLength(this._CompMax));
@@ -979,16 +976,14 @@ namespace MelreVo.Lib.Proxy
       }
       if (this._CompMin != null)
       {
-        int countTargetCompMin = this._CompMin.Length;
-        int[] tmpTargetCompMin = new int[countTargetCompMin];
+        int[] tmpTargetCompMin = new int[this._CompMin.Length];
         Buffer.BlockCopy(this._CompMin, 0, tmpTargetCompMin, 0, System.Buffer.ByteLength(this._CompMin));
         targetTyped._CompMin = tmpTargetCompMin;
         
       }
       if (this._CompName != null)
       {
-        int countTargetCompName = this._CompName.Length;
-        string[] tmpTargetCompName = new string[countTargetCompName];
+        string[] tmpTargetCompName = new string[this._CompName.Length];
         // Array.CopyTo copies the string references into the new array; strings cannot be changed
         // in place, so the two arrays still act independently.
         this._CompName.CopyTo(tmpTargetCompName, 0);
@@ -997,8 +992,7 @@ namespace MelreVo.Lib.Proxy
       }
       if (this._CompPicturName != null)
       {
-        int countTargetCompPicturName = this._CompPicturName.Length;
-        string[] tmpTargetCompPicturName = new string[countTargetCompPicturName];
+        string[] tmpTargetCompPicturName = new string[this._CompPicturName.Length];
         this._CompPicturName.CopyTo(tmpTargetCompPicturName, 0);
         targetTyped._CompPicturName = tmpTargetCompPicturName;
         
@@ -1006,8 +1000,7 @@ namespace MelreVo.Lib.Proxy
       targetTyped._IntefaceID = this._IntefaceID;
       if (this._bComponent != null)
       {
-        int countTargetbComponent = this._bComponent.Length;
-        bool[] tmpTargetbComponent = new bool[countTargetbComponent];
+        bool[] tmpTargetbComponent = new bool[this._bComponent.Length];
         // BlockCopy works here because bool is a primitive type; each element takes one byte.
         Buffer.BlockCopy(this._bComponent, 0, tmpTargetbComponent, 0, System.Buffer.ByteLength(this._bComponent));
         targetTyped._bComponent = tmpTargetbComponent;
@@ -1178,7 +1171,7 @@ namespace MelreVo.Lib.Proxy
         // The rank value is read only to keep the stream aligned; it is never checked, so a
         // multi-dimensional array written elsewhere would be read as a flat array of the stated
         // length.
-        Int32 rank_CompMax = reader.ReadInt32();
+        reader.ReadInt32();
         Int32 length_CompMax = reader.ReadInt32();
         _CompMax = new int[length_CompMax];
         for (int i = 0; i < length_CompMax; i++)
@@ -1188,7 +1181,7 @@ namespace MelreVo.Lib.Proxy
       }
       if (reader.ReadByte() != 0)
       {
-        Int32 rank_CompMin = reader.ReadInt32();
+        reader.ReadInt32();
         Int32 length_CompMin = reader.ReadInt32();
         _CompMin = new int[length_CompMin];
         for (int i = 0; i < length_CompMin; i++)
@@ -1198,7 +1191,7 @@ namespace MelreVo.Lib.Proxy
       }
       if (reader.ReadByte() != 0)
       {
-        Int32 rank_CompName = reader.ReadInt32();
+        reader.ReadInt32();
         Int32 length_CompName = reader.ReadInt32();
         _CompName = new string[length_CompName];
         for (int i = 0; i < length_CompName; i++)
@@ -1213,7 +1206,7 @@ namespace MelreVo.Lib.Proxy
       }
       if (reader.ReadByte() != 0)
       {
-        Int32 rank_CompPicturName = reader.ReadInt32();
+        reader.ReadInt32();
         Int32 length_CompPicturName = reader.ReadInt32();
         _CompPicturName = new string[length_CompPicturName];
         for (int i = 0; i < length_CompPicturName; i++)
@@ -1228,7 +1221,7 @@ namespace MelreVo.Lib.Proxy
       _IntefaceID = (System.Guid)BinarySerializationHelper.DeserializeXml(reader, typeof(System.Guid));
       if (reader.ReadByte() != 0)
       {
-        Int32 rank_bComponent = reader.ReadInt32();
+        reader.ReadInt32();
         Int32 length_bComponent = reader.ReadInt32();
         _bComponent = new bool[length_bComponent];
         for (int i = 0; i < length_bComponent; i++)
