@@ -411,36 +411,32 @@ namespace MelreVo.Lib
             // whatever list it already had rather than being cleared.
             if (_RedA_FoundGems != null)
             {
-               int RedA_FoundGemsCount = _RedA_FoundGems.Count;
                // Presizing to the source count avoids growth while AddRange runs. For example, a
                // count of 4 gives capacity 4.
-               List<GemType> _RedA_FoundGemsTyped = new List<GemType>(RedA_FoundGemsCount);
-               _RedA_FoundGemsTyped.AddRange( _RedA_FoundGems );
-               targetTyped._RedA_FoundGems = _RedA_FoundGemsTyped;
+               List<GemType> tmpTargetRedA_FoundGems = new List<GemType>(_RedA_FoundGems.Count);
+               tmpTargetRedA_FoundGems.AddRange( _RedA_FoundGems );
+               targetTyped._RedA_FoundGems = tmpTargetRedA_FoundGems;
             }
 
             if (_BlueA_FoundGems != null)
             {
-               int BlueA_FoundGemsCount = _BlueA_FoundGems.Count;
-               List<GemType> _BlueA_FoundGemsTyped = new List<GemType>(BlueA_FoundGemsCount);
-               _BlueA_FoundGemsTyped.AddRange(_BlueA_FoundGems);
-               targetTyped._BlueA_FoundGems = _BlueA_FoundGemsTyped;
+               List<GemType> tmpTargetBlueA_FoundGems = new List<GemType>(_BlueA_FoundGems.Count);
+               tmpTargetBlueA_FoundGems.AddRange(_BlueA_FoundGems);
+               targetTyped._BlueA_FoundGems = tmpTargetBlueA_FoundGems;
             }
 
             if (_RedB_FoundGems != null)
             {
-               int RedB_FoundGemsCount = _RedB_FoundGems.Count;
-               List<GemType> _RedB_FoundGemsTyped = new List<GemType>(RedB_FoundGemsCount);
-               _RedB_FoundGemsTyped.AddRange( _RedB_FoundGems );
-               targetTyped._RedB_FoundGems = _RedB_FoundGemsTyped;
+               List<GemType> tmpTargetRedB_FoundGems = new List<GemType>(_RedB_FoundGems.Count);
+               tmpTargetRedB_FoundGems.AddRange( _RedB_FoundGems );
+               targetTyped._RedB_FoundGems = tmpTargetRedB_FoundGems;
             }
 
             if (_BlueB_FoundGems != null)
             {
-               int BlueB_FoundGemsCount = _BlueB_FoundGems.Count;
-               List<GemType> _BlueB_FoundGemsTyped = new List<GemType>(BlueB_FoundGemsCount);
-               _BlueB_FoundGemsTyped.AddRange(_BlueB_FoundGems);
-               targetTyped._BlueB_FoundGems = _BlueB_FoundGemsTyped;
+               List<GemType> tmpTargetBlueB_FoundGems = new List<GemType>(_BlueB_FoundGems.Count);
+               tmpTargetBlueB_FoundGems.AddRange(_BlueB_FoundGems);
+               targetTyped._BlueB_FoundGems = tmpTargetBlueB_FoundGems;
             }
 
             targetTyped._CurTime = _CurTime;
@@ -561,11 +557,11 @@ namespace MelreVo.Lib
                 // follow. For example, a list of three gems takes 1 flag byte, 4 count bytes and
                 // 12 element bytes, 17 bytes in all.
                 writer.Write( _RedA_FoundGems.Count );
-                for (int i1 = 0; i1 < _RedA_FoundGems.Count; i1++)
+                for (int i = 0; i < _RedA_FoundGems.Count; i++)
                 {
                    // Each gem goes out as its underlying int, 4 bytes. Renumbering GemType members
                    // changes what earlier streams decode to.
-                   writer.Write((int)_RedA_FoundGems[i1]);
+                   writer.Write((int)_RedA_FoundGems[i]);
                 }
             }
          if (_BlueA_FoundGems == null)
@@ -576,9 +572,9 @@ namespace MelreVo.Lib
          {
             writer.Write((byte)1);
             writer.Write(_BlueA_FoundGems.Count);
-            for (int i1 = 0; i1 < _BlueA_FoundGems.Count; i1++)
+            for (int i = 0; i < _BlueA_FoundGems.Count; i++)
             {
-               writer.Write((int)_BlueA_FoundGems[i1]);
+               writer.Write((int)_BlueA_FoundGems[i]);
             }
          }
          if (_RedB_FoundGems == null)
@@ -589,9 +585,9 @@ namespace MelreVo.Lib
          {
             writer.Write((byte)1);
             writer.Write(_RedB_FoundGems.Count);
-            for (int i1 = 0; i1 < _RedB_FoundGems.Count; i1++)
+            for (int i = 0; i < _RedB_FoundGems.Count; i++)
             {
-               writer.Write((int)_RedB_FoundGems[i1]);
+               writer.Write((int)_RedB_FoundGems[i]);
             }
          }
          if (_BlueB_FoundGems == null)
@@ -602,9 +598,9 @@ namespace MelreVo.Lib
          {
             writer.Write((byte)1);
             writer.Write(_BlueB_FoundGems.Count);
-            for (int i1 = 0; i1 < _BlueB_FoundGems.Count; i1++)
+            for (int i = 0; i < _BlueB_FoundGems.Count; i++)
             {
-               writer.Write((int)_BlueB_FoundGems[i1]);
+               writer.Write((int)_BlueB_FoundGems[i]);
             }
          }
          if (_CurTime == null)
@@ -686,9 +682,9 @@ namespace MelreVo.Lib
                 // The count comes straight from the stream and also sets the list capacity. A
                 // negative count makes the List constructor throw, while a large one allocates
                 // that much before any element is read.
-                int _RedA_FoundGemsCount = reader.ReadInt32();
-                _RedA_FoundGems = new List<GemType>(_RedA_FoundGemsCount);
-                for (int i1 = 0; i1 < _RedA_FoundGemsCount; i1++)
+                int countRedA_FoundGems = reader.ReadInt32();
+                _RedA_FoundGems = new List<GemType>(countRedA_FoundGems);
+                for (int i = 0; i < countRedA_FoundGems; i++)
                 {
                    // A list created with a capacity still has Count zero, so indexing it straight
                    // away would throw. A placeholder is added first and then overwritten with the
@@ -697,37 +693,37 @@ namespace MelreVo.Lib
                     // Each gem is read back as a 32-bit int and cast to GemType without a range
                     // check. A value with no named member still gets through as an unnamed enum
                     // value.
-                    _RedA_FoundGems[ i1 ] = (GemType)reader.ReadInt32();
+                    _RedA_FoundGems[ i ] = (GemType)reader.ReadInt32();
                 }
             }
          if (reader.ReadByte() != 0)
          {
-            int _BlueA_FoundGemsCount = reader.ReadInt32();
-            _BlueA_FoundGems = new List<GemType>(_BlueA_FoundGemsCount);
-            for (int i1 = 0; i1 < _BlueA_FoundGemsCount; i1++)
+            int countBlueA_FoundGems = reader.ReadInt32();
+            _BlueA_FoundGems = new List<GemType>(countBlueA_FoundGems);
+            for (int i = 0; i < countBlueA_FoundGems; i++)
             {
                _BlueA_FoundGems.Add(GemType.Black);
-               _BlueA_FoundGems[i1] = (GemType)reader.ReadInt32();
+               _BlueA_FoundGems[i] = (GemType)reader.ReadInt32();
             }
          }
          if (reader.ReadByte() != 0)
          {
-            int _RedB_FoundGemsCount = reader.ReadInt32();
-            _RedB_FoundGems = new List<GemType>(_RedB_FoundGemsCount);
-            for (int i1 = 0; i1 < _RedB_FoundGemsCount; i1++)
+            int countRedB_FoundGems = reader.ReadInt32();
+            _RedB_FoundGems = new List<GemType>(countRedB_FoundGems);
+            for (int i = 0; i < countRedB_FoundGems; i++)
             {
                _RedB_FoundGems.Add(GemType.Black);
-               _RedB_FoundGems[i1] = (GemType)reader.ReadInt32();
+               _RedB_FoundGems[i] = (GemType)reader.ReadInt32();
             }
          }
          if (reader.ReadByte() != 0)
          {
-            int _BlueB_FoundGemsCount = reader.ReadInt32();
-            _BlueB_FoundGems = new List<GemType>(_BlueB_FoundGemsCount);
-            for (int i1 = 0; i1 < _BlueB_FoundGemsCount; i1++)
+            int countBlueB_FoundGems = reader.ReadInt32();
+            _BlueB_FoundGems = new List<GemType>(countBlueB_FoundGems);
+            for (int i = 0; i < countBlueB_FoundGems; i++)
             {
                _BlueB_FoundGems.Add(GemType.Black);
-               _BlueB_FoundGems[i1] = (GemType)reader.ReadInt32();
+               _BlueB_FoundGems[i] = (GemType)reader.ReadInt32();
             }
          }
          if (reader.ReadByte() != 0)
