@@ -226,31 +226,31 @@ namespace MelreVo.Lib.Proxy {
 		if ( _RightWheel != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity();
-			((Microsoft.Dss.Core.IDssSerializable)_RightWheel).CopyTo(tmp);
+			_RightWheel.CopyTo(tmp);
 			typedTarget._RightWheel = tmp;
 		}
 		if ( _LeftWheel != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity();
-			((Microsoft.Dss.Core.IDssSerializable)_LeftWheel).CopyTo(tmp);
+			_LeftWheel.CopyTo(tmp);
 			typedTarget._LeftWheel = tmp;
 		}
 		if ( _backWheel != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity();
-			((Microsoft.Dss.Core.IDssSerializable)_backWheel).CopyTo(tmp);
+			_backWheel.CopyTo(tmp);
 			typedTarget._backWheel = tmp;
 		}
 		if ( _frontWheel != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Engine.Proxy.WheelEntity();
-			((Microsoft.Dss.Core.IDssSerializable)_frontWheel).CopyTo(tmp);
+			_frontWheel.CopyTo(tmp);
 			typedTarget._frontWheel = tmp;
 		}
 		if ( _conveMeshShape != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Physics.Proxy.ConvexMeshShape();
-			((Microsoft.Dss.Core.IDssSerializable)_conveMeshShape).CopyTo(tmp);
+			_conveMeshShape.CopyTo(tmp);
 			typedTarget._conveMeshShape = tmp;
 		}
 		if ( _chassisShapes != null )
@@ -265,7 +265,7 @@ namespace MelreVo.Lib.Proxy {
 				if ( _chassisShapes[i] != null )
 				{
 					shape = new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape();
-					((Microsoft.Dss.Core.IDssSerializable)_chassisShapes[i]).CopyTo(shape);
+					_chassisShapes[i].CopyTo(shape);
 				}
 				else
 				{
@@ -278,7 +278,7 @@ namespace MelreVo.Lib.Proxy {
 		if ( _CasterWheelShape != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Physics.Proxy.SphereShape();
-			((Microsoft.Dss.Core.IDssSerializable)_CasterWheelShape).CopyTo(tmp);
+			_CasterWheelShape.CopyTo(tmp);
 			typedTarget._CasterWheelShape = tmp;
 		}
 		typedTarget._RotateDegreesAngleThreshold =  _RotateDegreesAngleThreshold;
@@ -312,31 +312,31 @@ namespace MelreVo.Lib.Proxy {
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_RightWheel).Serialize(writer);
+			_RightWheel.Serialize(writer);
 		}
 		if (_LeftWheel == null) {writer.Write( (byte)0);} 
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_LeftWheel).Serialize(writer);
+			_LeftWheel.Serialize(writer);
 		}
 		if (_backWheel == null) {writer.Write( (byte)0);} 
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_backWheel).Serialize(writer);
+			_backWheel.Serialize(writer);
 		}
 		if (_frontWheel == null) {writer.Write( (byte)0);} 
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_frontWheel).Serialize(writer);
+			_frontWheel.Serialize(writer);
 		}
 		if (_conveMeshShape == null) {writer.Write( (byte)0);} 
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_conveMeshShape).Serialize(writer);
+			_conveMeshShape.Serialize(writer);
 		}
 		if (_chassisShapes == null) {writer.Write( (byte)0);} 
 		else
@@ -352,7 +352,7 @@ namespace MelreVo.Lib.Proxy {
 				else
 				{
 					writer.Write((byte)1);
-					((Microsoft.Dss.Core.IDssSerializable)_chassisShapes[i]).Serialize(writer);
+					_chassisShapes[i].Serialize(writer);
 				}
 			}
 		}
@@ -360,7 +360,7 @@ namespace MelreVo.Lib.Proxy {
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_CasterWheelShape).Serialize(writer);
+			_CasterWheelShape.Serialize(writer);
 		}
 		writer.Write( _RotateDegreesAngleThreshold);
 		writer.Write( _MaxSpeed);
@@ -509,7 +509,7 @@ namespace MelreVo.Lib.Proxy {
 		if ( _LaserBox != null )
 		{
 			var tmp = new Microsoft.Robotics.Simulation.Physics.Proxy.BoxShape();
-			((Microsoft.Dss.Core.IDssSerializable)_LaserBox).CopyTo(tmp);
+			_LaserBox.CopyTo(tmp);
 			typedTarget._LaserBox = tmp;
 		}
 	}
@@ -527,7 +527,7 @@ namespace MelreVo.Lib.Proxy {
 		else
 		{
 			writer.Write((byte)1);
-			((Microsoft.Dss.Core.IDssSerializable)_LaserBox).Serialize(writer);
+			_LaserBox.Serialize(writer);
 		}
 	}
 	
@@ -586,7 +586,7 @@ namespace MelreVo.Lib.Proxy {
 	{
 		base.Serialize(writer);
 		writer.Write( _Distance);
-		((Microsoft.Dss.Core.IDssSerializable)_RayOffset).Serialize(writer);
+		_RayOffset.Serialize(writer);
 	}
 	
 	public override object Deserialize(System.IO.BinaryReader reader)
@@ -594,7 +594,7 @@ namespace MelreVo.Lib.Proxy {
 		base.Deserialize(reader);
 		_Distance = reader.ReadSingle();
 		// A fresh Vector3 is deserialized and assigned, so the ray offset is always replaced.
-		_RayOffset = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)((Microsoft.Dss.Core.IDssSerializable)new Microsoft.Robotics.PhysicalModel.Proxy.Vector3()).Deserialize(reader);
+		_RayOffset = (Microsoft.Robotics.PhysicalModel.Proxy.Vector3)(new Microsoft.Robotics.PhysicalModel.Proxy.Vector3()).Deserialize(reader);
 		return this;
 	}
 	};
